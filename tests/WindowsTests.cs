@@ -5,7 +5,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -159,27 +158,10 @@ public unsafe class WindowsTests
     [Fact]
     public void TimingAndLocks()
     {
-        var section = (IntPtr)Module1.malloc(40);
-        int counter = 0;
-        Module1.InitializeCriticalSection((_RTL_CRITICAL_SECTION*)section);
-        ThreadStart add = () =>
-        {
-            for (int i = 0; i < 10000; i++)
-            {
-                Module1.EnterCriticalSection((_RTL_CRITICAL_SECTION*)section);
-                int seen = counter;
-                Thread.SpinWait(10);
-                counter = seen + 1;
-                Module1.LeaveCriticalSection((_RTL_CRITICAL_SECTION*)section);
-            }
-        };
-        var threads = new[] { new Thread(add), new Thread(add) };
-        foreach (var thread in threads)
-            thread.Start();
-        foreach (var thread in threads)
-            thread.Join();
-        Module1.DeleteCriticalSection((_RTL_CRITICAL_SECTION*)section);
-        Module1.free((void*)section);
-        Assert.Equal(20000, counter);
+        var section = (_RTL_CRITICAL_SECTION*)Module1.malloc(40);
+        Module1.InitializeCriticalSection(section);
+        Assert.Equal(20000, TwoThreads.Count(() => Module1.EnterCriticalSection(section), () => Module1.LeaveCriticalSection(section)));
+        Module1.DeleteCriticalSection(section);
+        Module1.free(section);
     }
 }
