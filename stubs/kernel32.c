@@ -65,7 +65,7 @@ int fail_with_errno(void)
 void *CreateFileW(const uint16_t *name, uint32_t access, uint32_t share, void *sa, uint32_t disposition, uint32_t flags, void *template_file)
 {
     static const int creation[] = { 0, O_CREAT | O_EXCL, O_CREAT | O_TRUNC, 0, O_CREAT, O_TRUNC };
-    int mode = (access & 0x80000000u) ? ((access & 0x40000000u) ? O_RDWR : O_RDONLY) : O_WRONLY;
+    int mode = (access & 0x40000000u) ? ((access & 0x80000000u) ? O_RDWR : O_WRONLY) : O_RDONLY;
     char *path = utf8_of(name);
     int fd = disposition >= 1 && disposition <= 5 ? open(path, mode | creation[disposition], 0666) : (errno = EINVAL, -1);
     free(path);
