@@ -116,6 +116,7 @@ public unsafe class RuntimeTests
     [Fact]
     public void CppRuntimeSupport()
     {
+        Module1.DoDllLanguageSupportValidation();
         Assert.Equal(20000, TwoThreads.Count(() => Module1.LockitCtor(0), () => Module1.LockitDtor(0)));
         int* index = Module1.IosBaseIndexFunc();
         *index = 7;
