@@ -97,21 +97,17 @@ int CloseHandle(void *h)
     return close(FD_OF(h)) < 0 ? fail_with_errno() : 1;
 }
 
-int DeleteFileW(const uint16_t *name)
+/* Calls the C library's path function on the UTF-8 form of name; FALSE and the mapped error where it fails. */
+static int on_path(const uint16_t *name, int (*call)(const char *))
 {
     char *path = utf8_of(name);
-    int r = unlink(path);
+    int r = call(path);
     free(path);
     return r < 0 ? fail_with_errno() : 1;
 }
 
-int SetCurrentDirectoryW(const uint16_t *name)
-{
-    char *path = utf8_of(name);
-    int r = chdir(path);
-    free(path);
-    return r < 0 ? fail_with_errno() : 1;
-}
+int DeleteFileW(const uint16_t *name) { return on_path(name, unlink); }
+int SetCurrentDirectoryW(const uint16_t *name) { return on_path(name, chdir); }
 
 void *CreateMutexW(void *sa, int initial_owner, const uint16_t *name)
 {

@@ -53,7 +53,7 @@ void _lock(int n) { pthread_mutex_lock(&runtime_locks[n]); }
 void _unlock(int n) { pthread_mutex_unlock(&runtime_locks[n]); }
 
 void *_encode_pointer(void *p) { return (void *)((uintptr_t)p ^ pointer_cookie); }
-void *_decode_pointer(void *p) { return (void *)((uintptr_t)p ^ pointer_cookie); }
+void *_decode_pointer(void *p) { return _encode_pointer(p); }
 void *_encoded_null(void) { return _encode_pointer(NULL); }
 
 int strcpy_s(char *dst, uint32_t size, const char *src)
