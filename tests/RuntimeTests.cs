@@ -81,8 +81,7 @@ public unsafe class RuntimeTests
     [Fact]
     public void FilesThroughTheRuntime()
     {
-        string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(folder);
+        string folder = WindowsTests.TempFolder();
         string first = Path.Combine(folder, "textes.tmp"), second = Path.Combine(folder, "textes.dat");
         long saved;
         fixed (char* name = first, mode = "w+b")

@@ -13,7 +13,7 @@ public unsafe class WindowsTests
     const string HidClass = "{4D1E55B2-F16F-11CF-88CB-001111000030}";
     const uint GenericReadWrite = 0xC0000000, OpenExisting = 3;
 
-    static string TempFolder()
+    internal static string TempFolder()
     {
         string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(folder);
