@@ -69,7 +69,8 @@ static unsafe class Example
             Module1.SetCurrentDirectoryW(folderPath);
             Module1.DeleteUrlCacheEntryW(url);
             int result = Module1.URLDownloadToFileW(null, url, file, 0, null);
-            Console.WriteLine(result == 0 ? "Downloaded " + Path.Combine(new string(folderPath), fileName) + ": " + new FileInfo(Path.Combine(new string(folderPath), fileName)).Length + " bytes" : "Download failed: 0x" + result.ToString("X8"));
+            string saved = Path.Combine(new string(folderPath), fileName);
+            Console.WriteLine(result == 0 ? "Downloaded " + saved + ": " + new FileInfo(saved).Length + " bytes" : "Download failed: 0x" + result.ToString("X8"));
         }
         Module1.CloseHandle(Module1.hMutex);
         return 0;
