@@ -71,9 +71,10 @@ int SetupDiGetDeviceInterfaceDetail(DEVICE_SET *set, DEVICE_DATA *data, DETAIL_D
     uint32_t needed = 4 + 2 * (uint32_t)units;
     if (required)
         *required = needed;
-    if (!detail || size < needed || detail->cbSize != 8) {
+    int error = !detail || size < needed ? 122 : detail->cbSize != 8 ? 1784 : 0;
+    if (error) {
         free(path);
-        return fail_with(!detail || size < needed ? 122 : 1784);
+        return fail_with(error);
     }
     memcpy(detail->DevicePath, path, units * 2);
     free(path);
