@@ -198,7 +198,7 @@ internal partial class Module1
     public static extern unsafe int _Mbrtowc(char* p0, sbyte* p1, uint p2, int* p3, _Cvtvec* p4);
     [DllImport("msvcm90.dll", EntryPoint = "?_Wcrtomb@@YAHPAD_WPAHPBU_Cvtvec@@@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _Wcrtomb(sbyte* p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char p1, int* p2, _Cvtvec* p3);
+    public static extern unsafe int _Wcrtomb(sbyte* p0, [MarshalAs(UnmanagedType.U2)] char p1, int* p2, _Cvtvec* p3);
     [DllImport("msvcm90.dll", EntryPoint = "?_Ios_base_dtor@ios_base@std@@CAXPAV12@@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void IosBaseDtor(std.ios_base* p0);
