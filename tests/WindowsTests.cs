@@ -156,7 +156,7 @@ public unsafe class WindowsTests
     }
 
     [Fact]
-    public void TimingAndLocks()
+    public void CriticalSections()
     {
         var section = (_RTL_CRITICAL_SECTION*)Module1.malloc(40);
         Module1.InitializeCriticalSection(section);
