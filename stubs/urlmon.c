@@ -1,7 +1,6 @@
 /* Stand-in for urlmon.dll, WININET.dll and SHFOLDER.dll on Linux: downloads go through libcurl, no download cache
    is kept, and every folder that SHGetFolderPathW is asked for is the home folder. */
 #include <curl/curl.h>
-#include <errno.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
